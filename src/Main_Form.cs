@@ -675,7 +675,7 @@ namespace FP_Online_Shop
       else
       {
         //     0 |1|2            | 3          | 4| 5| 6 | 7 |
-        protocol.ExecuteCommand(49, string.Format("{0}[\t]1[\t]-{1}[\t]{2}[\t][\t][\t]1[\t]", tbx_Plu.Text, tbx_Price.Text, tbx_Quantity.Text), ref output);
+        protocol.ExecuteCommand(49, string.Format("{0}[\t]{1}[\t]-{2}[\t]{3}[\t][\t][\t]1[\t]", tbx_Plu.Text, tbx_Vat.Text, tbx_Price.Text, tbx_Quantity.Text), ref output);
         if (protocol.LastError != 0)
         {
           MessageBox.Show(this, string.Format("Грешка: {0}", protocol.LastError));
