@@ -26,7 +26,6 @@ namespace UDatecsProtocol
 
     // The open receipt: null while none is open.
     private List<string> receipt;
-    private string receiptUnp;
     private bool invoice, paid;
     private decimal total;
     private List<string> clientLines;
@@ -179,7 +178,7 @@ namespace UDatecsProtocol
       if (invoice)
         receipt.Add("ФАКТУРА");
       receipt.Add(string.Format("ОПЕРАТОР {0}", oper));
-      receiptUnp = lastUnp = f[2];
+      lastUnp = f[2];
       paid = false;
       total = 0;
       clientLines = null;
@@ -236,7 +235,7 @@ namespace UDatecsProtocol
       if (clientLines != null)
         receipt.AddRange(clientLines);
       receipt.Add("[FISCAL QR CODE]");
-      receipt.Add(Cut("УНП: " + receiptUnp));
+      receipt.Add(Cut("УНП: " + lastUnp));
       receipt.Add(Line(string.Format("{0:0000000}", document), now.ToString("dd-MM-yyyy HH:mm:ss", inv)));
       receipt.Add(invoice ? "ФАКТУРА - ОРИГИНАЛ" : "ФИСКАЛЕН БОН");
       receipt.Add("=== КРАЙ БОН В ЕЛЕКТРОНЕН ВИД ===");
@@ -279,7 +278,7 @@ namespace UDatecsProtocol
     // The left text and the right text on one line of the paper's width.
     private static string Line(string left, string right)
     {
-      return Cut(left).PadRight(printColumns - right.Length).Substring(0, printColumns - right.Length) + right;
+      return left.PadRight(printColumns - right.Length).Substring(0, printColumns - right.Length) + right;
     }
   }
 }
