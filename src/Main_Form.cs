@@ -250,13 +250,14 @@ namespace FP_Online_Shop
             {
               MessageBox.Show(this, string.Format("Грешка: {0}", protocol.LastError));
               lbl_Status.Text = "";
+              lastReceiptNumber--;
               return;
             }
             else
             {
               lbl_Status.Text = "Отворен фискален бон.";
               // Invoice and print mode are locked while a receipt is open. Payment's finally block
-              // unlocks them.
+              // and a successful void unlock them.
               chb_Invoice.Enabled = false;
               chb_Print.Enabled = false;
 
@@ -332,6 +333,7 @@ namespace FP_Online_Shop
         if (protocol.LastError != 0)
         {
           MessageBox.Show(this, string.Format("Грешка: {0}", protocol.LastError));
+          return;
         }
 
         // Sellect additional information for invoice
@@ -403,8 +405,8 @@ namespace FP_Online_Shop
           if (protocol.LastError != 0)
           {
             MessageBox.Show(this, "Генерирането на бележка е неуспешно");
+            return strings.ToArray();
           }
-          return strings.ToArray();
         }
       }
       // fNumber is set only once selection has succeeded, and it forms part of the saved file
@@ -457,6 +459,7 @@ namespace FP_Online_Shop
         g.Clear(System.Drawing.Color.White);
         g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
+        Font font = new Font("Courier New", 9);
         //writing string
         for (int i = 0; i < bonStrings.Length; i++)
         {
@@ -482,12 +485,14 @@ namespace FP_Online_Shop
             if (bonStrings[i].Contains("^"))
               bonStrings[i] = bonStrings[i].Replace("^", " ");
 
-            g.DrawString(bonStrings[i], new Font("Courier New", 9), Brushes.Black, 0, y);
+            g.DrawString(bonStrings[i], font, Brushes.Black, 0, y);
             y += 12;
           }
         }
 
         g.Flush();
+        g.Dispose();
+        font.Dispose();
 
         // set image to picture box
         picBox_Main.BackColor = Color.White;
@@ -628,6 +633,8 @@ namespace FP_Online_Shop
 
         // Enable printing again
         protocol.ExecuteCommand(45, "1\t", ref output);
+        chb_Print.Enabled = true;
+        chb_Invoice.Enabled = true;
 
         lbl_Status.Text = "";
       }

@@ -41,7 +41,7 @@ namespace FP_Online_Shop.Tests
 
     private DatecsProtocol Printer { get { return Get<DatecsProtocol>("protocol"); } }
 
-    // Clicks the control and returns the text of the message box that the click shows, or null.
+    // Clicks the control and returns the text of the message boxes that the click shows, one a line, or null.
     private string Click(string control)
     {
       string message = null;
@@ -51,7 +51,8 @@ namespace FP_Online_Shop.Tests
         Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
         if (box != null)
         {
-          message = (string)box.GetType().GetField("msgbox_text", hidden).GetValue(box);
+          string text = (string)box.GetType().GetField("msgbox_text", hidden).GetValue(box);
+          message = message == null ? text : message + "\n" + text;
           box.Close();
         }
       };
@@ -213,6 +214,8 @@ namespace FP_Online_Shop.Tests
     public void PaymentDrawsAndSavesTheReceipt()
     {
       Login();
+      // A refused payment stops there, before the close.
+      Assert.Equal("Грешка: -111003", Click("btn_Pay"));
       Assert.Null(Sell("Хляб", "1.20"));
       Assert.Null(Click("btn_Pay"));
       Assert.Equal("0", Answer(76, ""));
@@ -254,6 +257,8 @@ namespace FP_Online_Shop.Tests
       Assert.Null(Click("btn_AllVoid"));
       Assert.Equal("0", Answer(76, ""));
       Assert.Equal(1, PrintMode);
+      Assert.True(Get<CheckBox>("chb_Print").Enabled);
+      Assert.True(Get<CheckBox>("chb_Invoice").Enabled);
     }
 
     [Fact]
