@@ -157,11 +157,10 @@ namespace FP_Online_Shop
                   // Only the last 7 characters are taken as the receipt number, matching the
                   // 7-digit field in the NRA string. An answer shorter than 7 characters throws,
                   // and the outer catch reports it.
-                  string tempStr = answ[1].Substring(answ[1].Length - 7, 7);
-                  lastReceiptNumber = int.Parse(tempStr);
+                  lastReceiptNumber = int.Parse(answ[1].Substring(answ[1].Length - 7, 7));
                 }
                 else
-                  lastReceiptNumber = 0;
+                  lastReceiptNumber = unpDefault;
               }
               else
                 MessageBox.Show(this, string.Format("Грешка: {0}", protocol.LastError));
